@@ -251,8 +251,9 @@ namespace csharpMyThing
             }
         }
         /// <summary>
-        /// The password is checked against hashkey, which is set just before the compare. Success
-        /// opens the admin menu; failure waits for one line and restarts the name prompt.
+        /// The password is kept in key and checked against hashkey, which is set just before the
+        /// compare. Success opens the admin menu; failure waits for one line and restarts the name
+        /// prompt.
         /// </summary>
         static void adminpanellogin()
         {
@@ -262,8 +263,8 @@ namespace csharpMyThing
             Console.Clear();
             Console.Title = "Administrator - Verify admin <BETA>";
             Console.Write("Kérlek add meg a rendszergazdai jelszót: ");
-            string enteredKey = Convert.ToString(Console.ReadLine());
-            if (enteredKey != hashkey)
+            key = Convert.ToString(Console.ReadLine());
+            if (key != hashkey)
             {
                 Console.WriteLine("Helytelen jelszó. Kérlek próbáld meg újra...");
                 // This input only pauses the screen; its value is kept in admin but not read later
@@ -383,27 +384,17 @@ namespace csharpMyThing
 
         /// <summary>
         /// Shows the account type from the usertype flag: "igen" means admin and anything else
-        /// means user. The field is overwritten with the shown label.
+        /// means user.
         /// </summary>
         static void user()
         {
             Console.Clear();
             Console.WriteLine("Felhasználói fiókod neve: {0}", namenome);
             Console.WriteLine("");
-            // After the first visit usertype holds "admin" or "user", not "igen", so a second
-            // visit always shows user.
-            if (usertype != "igen")
-            {
-                usertype = "user";
-            }
-            else
-            {
-                usertype = "admin";
-            }
-            Console.WriteLine("Felhasználói fiókod típusa: {0}", usertype);
+            Console.WriteLine("Felhasználói fiókod típusa: {0}", usertype == "igen" ? "admin" : "user");
             Console.WriteLine("");
-            // Passing the array as the only format argument binds it to object, so the line prints
-            // the array's type name rather than its items.
+            // The array is passed as the format arguments themselves, so {0} is its one item, the
+            // comma-joined command list.
             Console.WriteLine("Parancsok amiket használhatsz: {0}", usercommands);
 
             Console.WriteLine("Nyomj egy gombot a főmenübe való visszatéréshez...");
@@ -531,7 +522,7 @@ namespace csharpMyThing
             } while (lvl != "x");
         }
         /// <summary>
-        /// Compares key, not anything typed here, with the admin password. Only a match opens the
+        /// Compares key, the login password, with the admin password. Only a match opens the
         /// admin menu; otherwise one line and one key are read and control goes back to the menu
         /// loop.
         /// </summary>
@@ -587,7 +578,7 @@ namespace csharpMyThing
 
                         Menu();
 
-                        break;
+                        return;
                 }
 
             }

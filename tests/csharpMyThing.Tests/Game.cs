@@ -28,8 +28,7 @@ namespace csharpMyThing.Tests
                 StandardOutputEncoding = new UTF8Encoding(false),
             });
             new Thread(ReadScreen) { IsBackground = true }.Start();
-            WaitFor("Kérlek add meg a neved: ");
-            Type(name + "\n");
+            Answer("Kérlek add meg a neved: ", name + "\n");
         }
 
         void ReadScreen()
@@ -80,6 +79,16 @@ namespace csharpMyThing.Tests
                     Monitor.Wait(screen, left);
                 }
             }
+        }
+
+        /// <summary>
+        /// Waits for the prompt, then types the keys; returns what WaitFor returned.
+        /// </summary>
+        public string Answer(string prompt, string keys)
+        {
+            string shown = WaitFor(prompt);
+            Type(keys);
+            return shown;
         }
 
         /// <summary>

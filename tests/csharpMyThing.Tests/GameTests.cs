@@ -16,11 +16,9 @@ namespace csharpMyThing.Tests
             string[] rounds = new string[guesses.Length];
             for (int round = 0; round < guesses.Length; round++)
             {
-                game.WaitFor($"{round + 1}. próbálkozás");
-                game.WaitFor("Kérlek add meg a tipped: ");
-                game.Type(guesses[round] + "\n");
-                rounds[round] = game.WaitFor("által választott szám pedig");
-                game.Type(" ");
+                string shown = game.Answer("Kérlek add meg a tipped: ", guesses[round] + "\n");
+                Assert.Contains($"{round + 1}. próbálkozás", shown);
+                rounds[round] = shown + game.Answer("által választott szám pedig", " ");
             }
             return rounds;
         }
@@ -30,9 +28,27 @@ namespace csharpMyThing.Tests
         static Game LogIn(string name)
         {
             Game game = new Game(name);
-            game.WaitFor("Kérlek add meg a rendszergazdai jelszót: ");
-            game.Type("adminjelszo123\n");
+            game.Answer("Kérlek add meg a rendszergazdai jelszót: ", "adminjelszo123\n");
             Assert.Contains("Parancssor (cmd)", game.WaitFor("Szint: "));
+            return game;
+        }
+
+        /// <summary>
+        /// Opens the account screen from the admin menu, returns it, and goes on to the player menu.
+        /// </summary>
+        static string AdminAccount(Game game, string name)
+        {
+            game.Type("cmd\n ");
+            game.Answer($"{name} parancsa --> ", "user\n");
+            string account = game.Answer("Nyomj egy gombot", " ");
+            Assert.Contains("Parancsablak (cmd)", game.WaitFor("Szint: "));
+            return account;
+        }
+
+        static Game Tester(string password)
+        {
+            Game game = new Game("Beta Tester");
+            game.Answer("Kérném a Tester jelszavad: ", password + "\n");
             return game;
         }
 
@@ -40,10 +56,9 @@ namespace csharpMyThing.Tests
         public void StartOpensThePlayerMenuAndXEnds()
         {
             using Game game = new Game("Jani");
-            string menu = game.WaitFor("Szint: ");
+            string menu = game.Answer("Szint: ", "x\n");
             Assert.Contains("| 0 Ft |", menu);
             Assert.Contains("Üdvözöllek, Jani!", menu);
-            game.Type("x\n");
             Assert.True(game.Ends());
         }
 
@@ -55,8 +70,7 @@ namespace csharpMyThing.Tests
         public void LevelPlaysItsRoundsAndPaysThePrizeForEachHit(string choice, int count, int prize, int top)
         {
             using Game game = new Game("Jani");
-            game.WaitFor("Szint: ");
-            game.Type(choice + "\n");
+            game.Answer("Szint: ", choice + "\n");
             string[] rounds = Play(game, Enumerable.Repeat("1", count).Prepend("-1").Prepend((top + 1).ToString()).Take(count).ToArray());
             string warning = $"A tipped 0 és {top} között lehet";
             Assert.Contains(warning, rounds[0]);
@@ -65,13 +79,31 @@ namespace csharpMyThing.Tests
             int money = prize * Hits(rounds);
             if (money > 4300)
             {
-                game.WaitFor("Igen/Nem --> ");
-                game.Type("Nem\n");
+                game.Answer("Igen/Nem --> ", "Nem\n");
             }
-            string menu = game.WaitFor("Szint: ");
+            string menu = game.Answer("Szint: ", "x\n");
             Assert.DoesNotContain("próbálkozás", menu);
             Assert.Contains($"| {money} Ft |", menu);
-            game.Type("x\n");
+            Assert.True(game.Ends());
+        }
+
+        [Fact]
+        public void EasyLimitTakesTheFeeOnIgenAndNemGoesBackToTheMenu()
+        {
+            using Game game = new Game("Jani");
+            int hits = 0;
+            while (hits < 5)
+            {
+                Assert.Contains($"| {50 * hits} Ft |", game.Answer("Szint: ", "1\n"));
+                hits += Hits(Play(game, "0", "1", "2"));
+            }
+            game.Answer("Szint: ", "1\n");
+            game.WaitFor("A farmolás ebben a játékban nem engedélyezett.");
+            game.Answer("Szeretnél 48 Ft-ért játszani? (igen) (nem) --> ", "igen\n");
+            Assert.Contains($"| {50 * hits - 48} Ft |", Play(game, "0", "1", "2")[0]);
+            game.Answer("Szint: ", "1\n");
+            game.Answer("Szeretnél 48 Ft-ért játszani? (igen) (nem) --> ", "nem\n");
+            game.Answer("Szint: ", "x\n");
             Assert.True(game.Ends());
         }
 
@@ -79,14 +111,11 @@ namespace csharpMyThing.Tests
         public void InformationShowsTheRulesAndAKeyGoesBack()
         {
             using Game game = new Game("Jani");
-            game.WaitFor("Szint: ");
-            game.Type("5\n");
-            string info = game.WaitFor("--> version, help, user");
+            game.Answer("Szint: ", "5\n");
+            string info = game.Answer("--> version, help, user", " ");
             Assert.Contains("Admin parancsok:\r\n--> givemoney, version, help, user", info);
             Assert.Contains("User parancsok: ", info);
-            game.Type(" ");
-            Assert.Contains("Üdvözöllek, Jani!", game.WaitFor("Szint: "));
-            game.Type("x\n");
+            Assert.Contains("Üdvözöllek, Jani!", game.Answer("Szint: ", "x\n"));
             Assert.True(game.Ends());
         }
 
@@ -94,39 +123,51 @@ namespace csharpMyThing.Tests
         public void PlayerCommandWindowRunsVersionAndHelpAndLeavesOnOtherCommands()
         {
             using Game game = new Game("Jani");
-            game.WaitFor("Szint: ");
-            game.Type("cmd\n");
-            game.WaitFor("Jani-->");
-            game.Type("version\n");
-            game.WaitFor(" Game version: 1.0 BETA <TEST>");
-            game.Type(" ");
-            game.WaitFor("Jani-->");
-            game.Type("help\n");
-            game.WaitFor("User parancsok: ");
-            game.Type(" ");
-            game.WaitFor("Szint: ");
-            game.Type("cmd\n");
-            game.WaitFor("Jani-->");
-            game.Type("valami\n");
-            game.WaitFor("Szint: ");
-            game.Type("x\n");
+            game.Answer("Szint: ", "cmd\n");
+            game.Answer("Jani-->", "version\n");
+            game.Answer(" Game version: 1.0 BETA <TEST>", " ");
+            game.Answer("Jani-->", "help\n");
+            game.Answer("User parancsok: ", " ");
+            game.Answer("Szint: ", "cmd\n");
+            game.Answer("Jani-->", "valami\n");
+            game.Answer("Szint: ", "x\n");
             Assert.True(game.Ends());
+        }
+
+        [Fact]
+        public void AccountScreenShowsAdminOnEveryVisitAndUserForAPlayer()
+        {
+            using (Game game = LogIn("Kovács Péter"))
+            {
+                string account = AdminAccount(game, "Kovács Péter");
+                Assert.Contains("Felhasználói fiókod neve: Kovács Péter", account);
+                Assert.Contains("Felhasználói fiókod típusa: admin", account);
+                Assert.Contains("Parancsok amiket használhatsz: version, help, user", account);
+                game.Type("cmd\n");
+                game.Answer("Kovács Péter-->", "user\n");
+                Assert.Contains("Felhasználói fiókod típusa: admin", game.Answer("Nyomj egy gombot", " "));
+                game.Answer("Szint: ", "x\n ");
+                Assert.True(game.Ends());
+            }
+            using (Game game = new Game("Jani"))
+            {
+                game.Answer("Szint: ", "cmd\n");
+                game.Answer("Jani-->", "user\n");
+                Assert.Contains("Felhasználói fiókod típusa: user", game.Answer("Nyomj egy gombot", " "));
+                game.Answer("Szint: ", "x\n");
+                Assert.True(game.Ends());
+            }
         }
 
         [Fact]
         public void AdminLoginRefusesAWrongPasswordAndAsksForTheNameAgain()
         {
             using Game game = new Game("Szabó Mária");
-            game.WaitFor("Kérlek add meg a rendszergazdai jelszót: ");
-            game.Type("rossz\n");
-            game.WaitFor("Helytelen jelszó. Kérlek próbáld meg újra...");
-            game.Type("\n");
-            game.WaitFor("Kérlek add meg a neved: ");
-            game.Type("admin\n");
-            game.WaitFor("Kérlek add meg a rendszergazdai jelszót: ");
-            game.Type("adminjelszo123\n");
-            Assert.Contains("Parancssor (cmd)", game.WaitFor("Szint: "));
-            game.Type("x\n ");
+            game.Answer("Kérlek add meg a rendszergazdai jelszót: ", "rossz\n");
+            game.Answer("Helytelen jelszó. Kérlek próbáld meg újra...", "\n");
+            game.Answer("Kérlek add meg a neved: ", "admin\n");
+            game.Answer("Kérlek add meg a rendszergazdai jelszót: ", "adminjelszo123\n");
+            Assert.Contains("Parancssor (cmd)", game.Answer("Szint: ", "x\n "));
             Assert.True(game.Ends());
         }
 
@@ -135,10 +176,8 @@ namespace csharpMyThing.Tests
         {
             using Game game = LogIn("admin");
             game.Type("5\n");
-            game.WaitFor("Admin parancsok:");
-            game.Type(" ");
-            Assert.Contains("Parancssor (cmd)", game.WaitFor("Szint: "));
-            game.Type("x\n");
+            game.Answer("Admin parancsok:", " ");
+            Assert.Contains("Parancssor (cmd)", game.Answer("Szint: ", "x\n"));
             Assert.True(game.Ends());
         }
 
@@ -147,54 +186,34 @@ namespace csharpMyThing.Tests
         {
             using Game game = LogIn("admin");
             game.Type("cmd\n");
-            game.WaitFor("Szép napot admin úr!");
-            game.Type(" ");
-            game.WaitFor("admin parancsa --> ");
-            game.Type("rossz\n");
-            game.WaitFor("Helytelen parancs!");
-            game.Type("  ");
-            game.WaitFor("admin parancsa --> ");
-            game.Type("version\n");
-            game.WaitFor(" Game version: 1.0 BETA <TEST>");
-            game.Type("  ");
-            game.WaitFor("admin parancsa --> ");
-            game.Type("givemoney\n");
-            game.WaitFor("Kérlek add meg az összeget: ");
-            game.Type("1000\n   ");
-            Assert.Contains("| 1000 Ft |", game.WaitFor("Szint: "));
-            game.Type("cmd\n ");
-            game.WaitFor("admin parancsa --> ");
-            game.Type("help\n");
-            game.WaitFor("Admin parancsok:");
-            game.Type("  ");
-            Assert.Contains("Parancssor (cmd)", game.WaitFor("Szint: "));
-            game.Type("x\n");
+            game.Answer("Szép napot admin úr!", " ");
+            game.Answer("admin parancsa --> ", "rossz\n");
+            game.Answer("Helytelen parancs!", "  ");
+            game.Answer("admin parancsa --> ", "version\n");
+            game.Answer(" Game version: 1.0 BETA <TEST>", "  ");
+            game.Answer("admin parancsa --> ", "givemoney\n");
+            game.Answer("Kérlek add meg az összeget: ", "1000\n   ");
+            Assert.Contains("| 1000 Ft |", game.Answer("Szint: ", "cmd\n "));
+            game.Answer("admin parancsa --> ", "help\n");
+            game.Answer("Admin parancsok:", "  ");
+            Assert.Contains("Parancssor (cmd)", game.Answer("Szint: ", "x\n"));
             Assert.True(game.Ends());
         }
 
         [Fact]
         public void BetaTesterPasswordAddsTheBonusAndAWrongOneDoesNot()
         {
-            using (Game game = new Game("Beta Tester"))
+            using (Game game = Tester("beTaTesTer"))
             {
-                game.WaitFor("Kérném a Tester jelszavad: ");
-                game.Type("beTaTesTer\n");
-                game.WaitFor("Az egyenleged mostantól ennyi: 5000");
-                game.Type(" ");
-                game.WaitFor("Igen/Nem --> ");
-                game.Type("Nem\n");
-                Assert.Contains("| 5000 Ft |", game.WaitFor("Szint: "));
-                game.Type("x\n");
+                game.Answer("Az egyenleged mostantól ennyi: 5000", " ");
+                game.Answer("Igen/Nem --> ", "Nem\n");
+                Assert.Contains("| 5000 Ft |", game.Answer("Szint: ", "x\n"));
                 Assert.True(game.Ends());
             }
-            using (Game game = new Game("Beta Tester"))
+            using (Game game = Tester("rossz"))
             {
-                game.WaitFor("Kérném a Tester jelszavad: ");
-                game.Type("rossz\n");
-                game.WaitFor("Helytelen a jelszó");
-                game.Type(" ");
-                Assert.Contains("| 0 Ft |", game.WaitFor("Szint: "));
-                game.Type("x\n");
+                game.Answer("Helytelen a jelszó", " ");
+                Assert.Contains("| 0 Ft |", game.Answer("Szint: ", "x\n"));
                 Assert.True(game.Ends());
             }
         }
@@ -202,22 +221,33 @@ namespace csharpMyThing.Tests
         [Fact]
         public void LevelTwoOfferTakesTheFeeOnIgenAndAsksAgainOnOtherAnswers()
         {
-            using Game game = new Game("Beta Tester");
-            game.WaitFor("Kérném a Tester jelszavad: ");
-            game.Type("beTaTesTer\n");
-            game.WaitFor("Az egyenleged mostantól ennyi: 5000");
-            game.Type(" ");
-            game.WaitFor("Igen/Nem --> ");
-            game.Type("igen\n");
-            game.WaitFor("Igen/Nem --> ");
-            game.Type("Igen\n");
-            Assert.Contains("| 700 Ft |", game.WaitFor("Üdv, Beta Tester!"));
-            game.Type(" ");
-            Assert.Contains("| 700 Ft |", game.WaitFor("Szint: "));
-            game.Type("x\n");
-            game.WaitFor("Szint: ");
-            game.Type("x\n");
+            using Game game = Tester("beTaTesTer");
+            game.Answer("Az egyenleged mostantól ennyi: 5000", " ");
+            game.Answer("Igen/Nem --> ", "igen\n");
+            game.Answer("Igen/Nem --> ", "Igen\n");
+            Assert.Contains("| 700 Ft |", game.Answer("Üdv, Beta Tester!", " "));
+            Assert.Contains("| 700 Ft |", game.Answer("Szint: ", "x\n"));
+            game.Answer("Szint: ", "x\n");
             Assert.True(game.Ends());
+        }
+
+        [Fact]
+        public void HiddenAdminChoiceOpensTheAdminMenuOnlyForAnAdminWhoLoggedIn()
+        {
+            using (Game game = new Game("Jani"))
+            {
+                game.Answer("Szint: ", "admin\n");
+                game.Answer("Helytelen jelszó. Kérlek próbáld meg újra vagy lépj vissza (r) (x)...", "r\n ");
+                Assert.Contains("Parancsablak (cmd)", game.Answer("Szint: ", "x\n"));
+                Assert.True(game.Ends());
+            }
+            using (Game game = LogIn("Nagy Anna"))
+            {
+                AdminAccount(game, "Nagy Anna");
+                game.Type("admin\n");
+                Assert.Contains("Parancssor (cmd)", game.Answer("Szint: ", "x\n "));
+                Assert.True(game.Ends());
+            }
         }
     }
 }
