@@ -307,9 +307,9 @@ namespace csharpMyThing
                     int givemoney;
                     Console.WriteLine("");
                     Console.Write("Kérlek add meg az összeget: ");
-                    // Convert.ToInt32 throws on text that is not a whole number and on values
-                    // outside the int range. A negative amount lowers the balance.
-                    givemoney = Convert.ToInt32(Console.ReadLine());
+                    // Text that is not a whole number in the int range adds 0. A negative amount
+                    // lowers the balance.
+                    int.TryParse(Console.ReadLine(), out givemoney);
                     // The sum is not checked for int overflow, which is unchecked by default:
                     // 2147483647 plus 1 becomes -2147483648.
                     money += givemoney;
@@ -435,11 +435,11 @@ namespace csharpMyThing
                         break;
                     default:
 
-                        // A wrong answer asks again by calling Menu from within Menu, so this loop
-                        // only carries on after the nested one ends.
+                        // A wrong answer asks again by calling Menu from within Menu; this call
+                        // returns when the nested one ends.
                         Menu();
 
-                        break;
+                        return;
                 }
 
 
@@ -547,7 +547,7 @@ namespace csharpMyThing
         }
 
         /// <summary>
-        /// Three rounds of guessing a number in [0, 3). Each win adds EasyMoney and counts toward
+        /// Three rounds of guessing a number in [0, 3]. Each win adds EasyMoney and counts toward
         /// efl. Once efl is at least 5, the player is warned and offered a paid round first.
         /// </summary>
         static void Easy()
@@ -563,9 +563,8 @@ namespace csharpMyThing
                 System.Threading.Thread.Sleep(1000);
                 Console.Write("Szeretnél {0} Ft-ért játszani? (igen) (nem) --> ", EasyMoney2);
                 string Mpb = Convert.ToString(Console.ReadLine());
-                // Only "igen" charges the fee. The balance is not checked, so 20 Ft becomes -28
-                // Ft. Any answer other than "igen" or "nem" still plays the three rounds without
-                // charging.
+                // Only "igen" charges the fee and plays. The balance is not checked, so 20 Ft
+                // becomes -28 Ft. Any other answer goes back like "nem".
                 switch (Mpb)
                 {
                     case "igen":
@@ -575,8 +574,12 @@ namespace csharpMyThing
                         break;
 
                     case "nem":
+                    default:
 
-                        Menu();
+                        if (hashkey == null || key != hashkey)
+                        {
+                            Menu();
+                        }
 
                         return;
                 }
@@ -595,9 +598,9 @@ namespace csharpMyThing
                 Console.WriteLine("----------------------------------------------------------------------");
                 Console.WriteLine("0 és 3 között gondoltam egy számra. Találd ki!");
                 Console.Write("Kérlek add meg a tipped: ");
-                // Convert.ToInt16 throws FormatException on text that is not a number and
-                // OverflowException outside -32768..32767. An empty line gives 0.
-                int válasz = Convert.ToInt16(Console.ReadLine());
+                // Text that is not a whole number, an empty line too, counts as -1: it is warned
+                // about below and never hits.
+                int válasz = int.TryParse(Console.ReadLine(), out int tipp) ? tipp : -1;
 
 
 
@@ -612,8 +615,8 @@ namespace csharpMyThing
                     Console.WriteLine("A tipped 0 és 3 között lehet");
                 }
 
-                // The upper bound of Next is exclusive, so eszam is 0, 1 or 2.
-                int eszam = rnd.Next(0, 3);
+                // The upper bound of Next is exclusive, so eszam is 0, 1, 2 or 3.
+                int eszam = rnd.Next(0, 4);
                 if (eszam != válasz)
                 {
                     Console.WriteLine("Sajnálom nem talált... A gép által választott szám: {0}", eszam);
@@ -632,9 +635,12 @@ namespace csharpMyThing
                     Console.ReadKey(true);
                 }
             }
-            // Going back is done by calling Menu again, not by returning to the menu loop that
-            // called this method.
-            Menu();
+            // A player goes back by calling Menu again, which first offers level two; after an
+            // admin login this returns to the menu loop that called it, so the admin menu stays.
+            if (hashkey == null || key != hashkey)
+            {
+                Menu();
+            }
         }
         /// <summary>
         /// Four rounds of guessing; each correct guess adds MediumMoney. There is no round limit or
@@ -654,7 +660,7 @@ namespace csharpMyThing
                 Console.WriteLine("----------------------------------------------------------------------");
                 Console.WriteLine("0 és 5 között gondoltam egy számra. Találd ki!");
                 Console.Write("Kérlek add meg a tipped: ");
-                int válasz = Convert.ToInt16(Console.ReadLine());
+                int válasz = int.TryParse(Console.ReadLine(), out int tipp) ? tipp : -1;
 
                 if (válasz > 5)
                 {
@@ -665,8 +671,8 @@ namespace csharpMyThing
                     Console.WriteLine("A tipped 0 és 5 között lehet");
                 }
 
-                // Next(0, 5) gives 0 to 4, so the announced top value 5 never comes up.
-                int kszam = rnd.Next(0, 5);
+                // Next(0, 6) gives 0 to 5, the announced range.
+                int kszam = rnd.Next(0, 6);
                 if (kszam != válasz)
                 {
                     Console.WriteLine("Sajnálom nem talált... A gép által választott szám: {0}", kszam);
@@ -683,7 +689,10 @@ namespace csharpMyThing
                     Console.ReadKey(true);
                 }
             }
-            Menu();
+            if (hashkey == null || key != hashkey)
+            {
+                Menu();
+            }
         }
         /// <summary>
         /// Five rounds of guessing; each correct guess adds HardMoney.
@@ -702,7 +711,7 @@ namespace csharpMyThing
                 Console.WriteLine("----------------------------------------------------------------------");
                 Console.WriteLine("0 és 8 között gondoltam egy számra. Találd ki!");
                 Console.Write("Kérlek add meg a tipped: ");
-                int válasz = Convert.ToInt16(Console.ReadLine());
+                int válasz = int.TryParse(Console.ReadLine(), out int tipp) ? tipp : -1;
 
                 if (válasz > 8)
                 {
@@ -713,8 +722,8 @@ namespace csharpMyThing
                     Console.WriteLine("A tipped 0 és 8 között lehet");
                 }
 
-                // The result is 0 to 7, since the upper bound 8 is exclusive.
-                int hszam = rnd.Next(0, 8);
+                // The result is 0 to 8, since the upper bound 9 is exclusive.
+                int hszam = rnd.Next(0, 9);
                 if (hszam != válasz)
                 {
                     Console.WriteLine("Sajnálom nem talált... A gép által választott szám: {0}", hszam);
@@ -732,7 +741,10 @@ namespace csharpMyThing
                 }
             }
 
-            Menu();
+            if (hashkey == null || key != hashkey)
+            {
+                Menu();
+            }
         }
         /// <summary>
         /// Ten rounds of guessing; each correct guess adds ImpMoney, the largest prize.
@@ -751,7 +763,7 @@ namespace csharpMyThing
                 Console.WriteLine("----------------------------------------------------------------------");
                 Console.WriteLine("0 és 100 között gondoltam egy számra. Találd ki!");
                 Console.Write("Kérlek add meg a tipped: ");
-                int válasz = Convert.ToInt16(Console.ReadLine());
+                int válasz = int.TryParse(Console.ReadLine(), out int tipp) ? tipp : -1;
 
                 if (válasz > 100)
                 {
@@ -762,8 +774,8 @@ namespace csharpMyThing
                     Console.WriteLine("A tipped 0 és 100 között lehet");
                 }
 
-                // The result is 0 to 99; the chance per round is 1 in 100.
-                int kszam = rnd.Next(0, 100);
+                // The result is 0 to 100; the chance per round is 1 in 101.
+                int kszam = rnd.Next(0, 101);
                 if (kszam != válasz)
                 {
                     Console.WriteLine("Sajnálom nem talált... A gép által választott szám: {0}", kszam);
@@ -780,7 +792,10 @@ namespace csharpMyThing
                     Console.ReadKey(true);
                 }
             }
-            Menu();
+            if (hashkey == null || key != hashkey)
+            {
+                Menu();
+            }
         }
         /// <summary>
         /// Shows rules and the command lists and then waits for a key. It returns to whichever menu

@@ -103,7 +103,9 @@ namespace csharpMyThing.Tests
             Assert.Contains($"| {50 * hits - 48} Ft |", Play(game, "0", "1", "2")[0]);
             game.Answer("Szint: ", "1\n");
             game.Answer("Szeretnél 48 Ft-ért játszani? (igen) (nem) --> ", "nem\n");
-            game.Answer("Szint: ", "x\n");
+            game.Answer("Szint: ", "1\n");
+            game.Answer("Szeretnél 48 Ft-ért játszani? (igen) (nem) --> ", "Nem\n");
+            Assert.DoesNotContain("próbálkozás", game.Answer("Szint: ", "x\n"));
             Assert.True(game.Ends());
         }
 
@@ -172,10 +174,14 @@ namespace csharpMyThing.Tests
         }
 
         [Fact]
-        public void AdminMenuShowsTheInformationAndXEnds()
+        public void AdminMenuPlaysALevelShowsTheInformationAndXEnds()
         {
             using Game game = LogIn("admin");
-            game.Type("5\n");
+            game.Type("1\n");
+            string[] rounds = Play(game, "a", "1", "2");
+            Assert.Contains("A tipped 0 és 3 között lehet", rounds[0]);
+            Assert.Contains("Sajnálom nem talált", rounds[0]);
+            Assert.Contains("Parancssor (cmd)", game.Answer("Szint: ", "5\n"));
             game.Answer("Admin parancsok:", " ");
             Assert.Contains("Parancssor (cmd)", game.Answer("Szint: ", "x\n"));
             Assert.True(game.Ends());
@@ -193,6 +199,9 @@ namespace csharpMyThing.Tests
             game.Answer(" Game version: 1.0 BETA <TEST>", "  ");
             game.Answer("admin parancsa --> ", "givemoney\n");
             game.Answer("Kérlek add meg az összeget: ", "1000\n   ");
+            Assert.Contains("| 1000 Ft |", game.Answer("Szint: ", "cmd\n "));
+            game.Answer("admin parancsa --> ", "givemoney\n");
+            game.Answer("Kérlek add meg az összeget: ", "sok\n ");
             Assert.Contains("| 1000 Ft |", game.Answer("Szint: ", "cmd\n "));
             game.Answer("admin parancsa --> ", "help\n");
             game.Answer("Admin parancsok:", "  ");
@@ -227,7 +236,6 @@ namespace csharpMyThing.Tests
             game.Answer("Igen/Nem --> ", "Igen\n");
             Assert.Contains("| 700 Ft |", game.Answer("Üdv, Beta Tester!", " "));
             Assert.Contains("| 700 Ft |", game.Answer("Szint: ", "x\n"));
-            game.Answer("Szint: ", "x\n");
             Assert.True(game.Ends());
         }
 
