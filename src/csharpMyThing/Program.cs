@@ -231,8 +231,8 @@ namespace csharpMyThing
 
             Console.Clear();
             Console.Write("Kérném a Tester jelszavad: ");
-            string betaHash = Convert.ToString(Console.ReadLine());
-            if (betaHash == "beTaTesTer")
+            string betaPassword = Convert.ToString(Console.ReadLine());
+            if (betaPassword == "beTaTesTer")
             {
                 // 5000 on top of an empty balance is above 4300, so the very next Menu call offers
                 // the level-two upgrade first.
@@ -562,10 +562,10 @@ namespace csharpMyThing
                 Console.Clear();
                 System.Threading.Thread.Sleep(1000);
                 Console.Write("Szeretnél {0} Ft-ért játszani? (igen) (nem) --> ", EasyMoney2);
-                string Mpb = Convert.ToString(Console.ReadLine());
+                string döntés = Convert.ToString(Console.ReadLine());
                 // Only "igen" charges the fee and plays. The balance is not checked, so 20 Ft
                 // becomes -28 Ft. Any other answer goes back like "nem".
-                switch (Mpb)
+                switch (döntés)
                 {
                     case "igen":
 
@@ -775,17 +775,17 @@ namespace csharpMyThing
                 }
 
                 // The result is 0 to 100; the chance per round is 1 in 101.
-                int kszam = rnd.Next(0, 101);
-                if (kszam != válasz)
+                int impszam = rnd.Next(0, 101);
+                if (impszam != válasz)
                 {
-                    Console.WriteLine("Sajnálom nem talált... A gép által választott szám: {0}", kszam);
+                    Console.WriteLine("Sajnálom nem talált... A gép által választott szám: {0}", impszam);
                     Console.WriteLine("---------------------- {0} által választott szám pedig: {1}", namenome, válasz);
                     Console.WriteLine("---------------------- Kérlek próbálkozz újra...");
                     Console.ReadKey(true);
                 }
                 else
                 {
-                    Console.WriteLine("Gratulálok, kitaláltad! A szám {0} volt. Ennyi pont lett hozzáadva az egyenlegedhez: {1}", kszam, ImpMoney);
+                    Console.WriteLine("Gratulálok, kitaláltad! A szám {0} volt. Ennyi pont lett hozzáadva az egyenlegedhez: {1}", impszam, ImpMoney);
                     money += ImpMoney;
                     Console.WriteLine("---------------------- {0} által választott szám pedig: {1}", namenome, válasz);
                     listener += 1;
