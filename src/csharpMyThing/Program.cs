@@ -53,7 +53,7 @@ namespace csharpMyThing
         static int ImpMoney2 = 100;
         static string lvl;
         static string commands;
-        static string hashkey;
+        static string adminpassword;
         static string admin;
         static string key;
         /// <summary>
@@ -251,20 +251,20 @@ namespace csharpMyThing
             }
         }
         /// <summary>
-        /// The password is kept in key and checked against hashkey, which is set just before the
-        /// compare. Success opens the admin menu; failure waits for one line and restarts the name
-        /// prompt.
+        /// The password is kept in key and checked against adminpassword, which is set just before
+        /// the compare. Success opens the admin menu; failure waits for one line and restarts the
+        /// name prompt.
         /// </summary>
         static void adminpanellogin()
         {
 
-            hashkey = "adminjelszo123";
+            adminpassword = "adminjelszo123";
 
             Console.Clear();
             Console.Title = "Administrator - Verify admin <BETA>";
             Console.Write("Kérlek add meg a rendszergazdai jelszót: ");
             key = Convert.ToString(Console.ReadLine());
-            if (key != hashkey)
+            if (key != adminpassword)
             {
                 Console.WriteLine("Helytelen jelszó. Kérlek próbáld meg újra...");
                 // This input only pauses the screen; its value is kept in admin but not read later
@@ -529,9 +529,9 @@ namespace csharpMyThing
         static void adminel()
         {
 
-            hashkey = "adminjelszo123";
+            adminpassword = "adminjelszo123";
 
-            if (key != hashkey)
+            if (key != adminpassword)
             {
                 Console.WriteLine("Helytelen jelszó. Kérlek próbáld meg újra vagy lépj vissza (r) (x)...");
                 admin = Convert.ToString(Console.ReadLine());
@@ -576,7 +576,7 @@ namespace csharpMyThing
                     case "nem":
                     default:
 
-                        if (hashkey == null || key != hashkey)
+                        if (adminpassword == null || key != adminpassword)
                         {
                             Menu();
                         }
@@ -637,7 +637,7 @@ namespace csharpMyThing
             }
             // A player goes back by calling Menu again, which first offers level two; after an
             // admin login this returns to the menu loop that called it, so the admin menu stays.
-            if (hashkey == null || key != hashkey)
+            if (adminpassword == null || key != adminpassword)
             {
                 Menu();
             }
@@ -689,7 +689,7 @@ namespace csharpMyThing
                     Console.ReadKey(true);
                 }
             }
-            if (hashkey == null || key != hashkey)
+            if (adminpassword == null || key != adminpassword)
             {
                 Menu();
             }
@@ -741,7 +741,7 @@ namespace csharpMyThing
                 }
             }
 
-            if (hashkey == null || key != hashkey)
+            if (adminpassword == null || key != adminpassword)
             {
                 Menu();
             }
@@ -792,7 +792,7 @@ namespace csharpMyThing
                     Console.ReadKey(true);
                 }
             }
-            if (hashkey == null || key != hashkey)
+            if (adminpassword == null || key != adminpassword)
             {
                 Menu();
             }
