@@ -4,7 +4,7 @@ using Xunit;
 namespace csharpMyThing.Tests
 {
     /// <summary>
-    /// One test for each job of the game (shared/JOBS.md), each driving the real program in a terminal.
+    /// One test for each thing the game offers, each driving the real program in a terminal.
     /// </summary>
     public class GameTests
     {
