@@ -42,8 +42,8 @@ namespace csharpMyThing
         static int EasyMoney = 50;
         static int EasyMoney2 = 48;
         /// <summary>
-        /// The medium, hard and impossible prizes are 150, 500 and 3000. The second values of each
-        /// pair are read only on the easy level.
+        /// The medium, hard and impossible prizes are 150, 500 and 3000. The second value of each
+        /// pair is never read.
         /// </summary>
         static int MediumMoney = 150;
         static int MediumMoney2 = 120;
