@@ -576,10 +576,7 @@ namespace csharpMyThing
                     case "nem":
                     default:
 
-                        if (adminpassword == null || key != adminpassword)
-                        {
-                            Menu();
-                        }
+                        backtomenu();
 
                         return;
                 }
@@ -635,8 +632,15 @@ namespace csharpMyThing
                     Console.ReadKey(true);
                 }
             }
-            // A player goes back by calling Menu again, which first offers level two; after an
-            // admin login this returns to the menu loop that called it, so the admin menu stays.
+            backtomenu();
+        }
+        /// <summary>
+        /// Ends a level. A player goes back by calling Menu again, which first offers level two;
+        /// after an admin login this returns to the menu loop that called the level, so the admin
+        /// menu stays.
+        /// </summary>
+        static void backtomenu()
+        {
             if (adminpassword == null || key != adminpassword)
             {
                 Menu();
@@ -689,10 +693,7 @@ namespace csharpMyThing
                     Console.ReadKey(true);
                 }
             }
-            if (adminpassword == null || key != adminpassword)
-            {
-                Menu();
-            }
+            backtomenu();
         }
         /// <summary>
         /// Five rounds of guessing; each correct guess adds HardMoney.
@@ -741,10 +742,7 @@ namespace csharpMyThing
                 }
             }
 
-            if (adminpassword == null || key != adminpassword)
-            {
-                Menu();
-            }
+            backtomenu();
         }
         /// <summary>
         /// Ten rounds of guessing; each correct guess adds ImpMoney, the largest prize.
@@ -792,10 +790,7 @@ namespace csharpMyThing
                     Console.ReadKey(true);
                 }
             }
-            if (adminpassword == null || key != adminpassword)
-            {
-                Menu();
-            }
+            backtomenu();
         }
         /// <summary>
         /// Shows rules and the command lists and then waits for a key. It returns to whichever menu
